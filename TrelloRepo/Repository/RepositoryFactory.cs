@@ -1,0 +1,10 @@
+namespace TrelloRepo.Repository
+{
+    public static class RepositoryFactory
+    {
+        public static IRepository GetRepository()
+        {
+            return new InMemoryRepository();
+        }
+    }
+}

@@ -16,7 +16,7 @@ namespace Zadatak06
             // Zero and negative input both return 1.
             if (n <= 1) return 1;
             // C# reads the left n before --n runs, so 5 gives 5 * Factorial(4).
-            return n * Factorial(--n);
+            return checked(n * Factorial(--n));
         }
     }
 }

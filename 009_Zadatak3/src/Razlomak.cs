@@ -31,10 +31,10 @@ namespace Zadatak3
 
         private int NajveciZajednickiDjelitelj(int brojnik, int nazivnik)
         {
-            // Counts down from the smaller value, so the first common divisor found is the
-            // greatest: 6 and 8 give 2. If either value is zero or negative the loop never runs
-            // and 1 is returned.
-            for (int i = Math.Min(brojnik, nazivnik); i >= 2; i--)
+            // Counts down from the smaller absolute value, so the first common divisor found is the
+            // greatest: 6 and 8 give 2, -4 and 4 give 4. A zero numerator counts down from the
+            // denominator, so 0/4 gives 4; a zero denominator gives 1.
+            for (int i = brojnik == 0 ? Math.Abs(nazivnik) : Math.Min(Math.Abs(brojnik), Math.Abs(nazivnik)); i >= 2; i--)
             {
                 if (brojnik % i == 0 && nazivnik % i == 0)
                     return i;

@@ -23,7 +23,7 @@ namespace Zadatak01 {
             double a = 5.2;
             double b = 3;
 
-            PerformOprations(a, b);
+            PerformOperations(a, b);
             PerformFunctions(a, b);
         }
 
@@ -69,7 +69,7 @@ namespace Zadatak01 {
             return function(a, b);
         }
 
-        private static void PerformOprations(double a, double b)
+        private static void PerformOperations(double a, double b)
         {
             Console.WriteLine("Operacije: ");
 
@@ -97,17 +97,17 @@ namespace Zadatak01 {
             Console.WriteLine("{0} pow {1}= {2}", a, b, o(a, b));
 
             // iskoriscenje posredne metode
-            Console.WriteLine("{0} pow {1}= {2}", a, b, PerformOperations(a, b, Math.Pow));
+            Console.WriteLine("{0} pow {1}= {2}", a, b, PerformOperation(a, b, Math.Pow));
 
             // direktno koriscenje anonimne funkcije i delegata
-            Console.WriteLine("{0}+{1}={2}", a, b, PerformOperations(a, b, (x, y) => x + y));
+            Console.WriteLine("{0}+{1}={2}", a, b, PerformOperation(a, b, (x, y) => x + y));
         }
 
         /// <summary>
         /// Math.Pow and the lambda convert to Operation because their signature matches (double,
         /// double) returning double.
         /// </summary>
-        private static object PerformOperations(double a, double b, Operation operation)
+        private static object PerformOperation(double a, double b, Operation operation)
         {
             return operation(a, b);
         }

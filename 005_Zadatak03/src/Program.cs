@@ -60,7 +60,7 @@ namespace Zadatak03
             // Replaces the method group assigned above; both test n > 0.
             predicatePositiveNumber = (n) => n > 0;
 
-            List<int> positiveNumbers = new List<int>();
+            List<int> numbers = new List<int>();
             Random r = new Random();
             for (int i = 0; i < 10; i++)
             {
@@ -68,13 +68,13 @@ namespace Zadatak03
                 // the predicate and is printed as negative.
                 int num = r.Next(-10, 10);
                 Console.WriteLine(predicatePositiveNumber(num)? $"{num} je pozitivan" : $"{num} je negativan");
-                positiveNumbers.Add(num);
+                numbers.Add(num);
             }
             // Find returns the first match, or 0 if none is found, so a printed 0 can mean no
             // positive number exists.
-            Console.WriteLine($"Pozitivni: {positiveNumbers.Find(predicatePositiveNumber)}");
+            Console.WriteLine($"Pozitivni: {numbers.Find(predicatePositiveNumber)}");
             // Same default of 0 when the list holds no odd number.
-            Console.WriteLine($"Event: {positiveNumbers.Find(t => t % 2 != 0)}");    // "ad-hoc" predicate
+            Console.WriteLine($"Event: {numbers.Find(t => t % 2 != 0)}");    // "ad-hoc" predicate
 
 
             Console.WriteLine("STRINGOVI:");

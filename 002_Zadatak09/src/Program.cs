@@ -20,7 +20,7 @@ namespace Zadatak09
 
         private static bool IsArmstrongNumber(int n)
         {
-            // Izraèun sume potencija za svaku znamenku broja
+            // Izračun sume potencija za svaku znamenku broja
             int sum = 0;
             int N = n;
             while (N > 0)
